@@ -45,7 +45,7 @@ namespace Sistema_Gestor_Atualiza
         try
         {
             // Try to open existing mutex.
-            System.Threading.Mutex.OpenExisting("23a84ddc-1d19-43f4-bbf4-25f527c62e70");
+            System.Threading.Mutex.OpenExisting("23a84ddc-1d19-43f4-bbf4-25f527c62e70").Dispose();
         }
         catch
         {
@@ -53,10 +53,10 @@ namespace Sistema_Gestor_Atualiza
             // there is no existing mutex.
 
             // Create new mutex and specify random signature.
-            _mutex = new System.Threading.Mutex(true, "23a84ddc-1d19-43f4-bbf4-25f527c62e70");
+            _mutex = new System.Threading.Mutex(true, "23a84ddc-1d19-43f4-bbf4-25f527c62e70", out bool createdNew);
 
-            // Only one instance.
-            return true;
+            // Only one instance if this process created it.
+            return createdNew;
         }
 
         // More than one instance.
