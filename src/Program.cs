@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using Sistema_Gestor_Atualiza;
 namespace Sistema_Gestor_Atualiza
 {
     static class Program
